@@ -36,7 +36,7 @@ namespace SonofagunTests
         {
             // Runs before every test, so each test opens the sample recording afresh.
             // FileMode.Open throws if the file is absent, failing every test here.
-            Stream stream = new FileStream(@"C:\temp\RECORD\R00001\B001.SON", FileMode.Open);
+            Stream stream = new FileStream("B001.SON", FileMode.Open);
             target = new SonReader(stream);
         }
 
@@ -66,11 +66,9 @@ namespace SonofagunTests
         [TestMethod()]
         public void ReadLineTest()
         {
-            target.ReadLine();
-
-            // Inconclusive reports neither pass nor fail, so this test only fails if ReadLine
+            // The sample's first ping holds the returns 10 20 30, so this test fails if ReadLine gives others or
             // throws.
-            Assert.Inconclusive("A method that does not return a value cannot be verified.");
+            CollectionAssert.AreEqual(new byte[] { 0x10, 0x20, 0x30 }, target.ReadLine());
         }
 
         /// <summary>
@@ -79,11 +77,10 @@ namespace SonofagunTests
         [TestMethod()]
         public void Read2LinesTest()
         {
-            // The second call checks only that a further read after the first does not throw.
+            // The second call reads the second ping; a read past the last ping returns null.
             target.ReadLine();
-            target.ReadLine();
-
-            Assert.Inconclusive("A method that does not return a value cannot be verified.");
+            CollectionAssert.AreEqual(new byte[] { 0x40, 0x21, 0x80, 0xC0 }, target.ReadLine());
+            Assert.IsNull(target.ReadLine());
         }
     }
 }
